@@ -1,6 +1,8 @@
 [System.Serializable()]
 public partial class uv_ani : UnityEngine.MonoBehaviour
 {
+    public float scrollSpeed;
+
     public uv_ani()
     {
         this.scrollSpeed = 0.5f;

@@ -1,6 +1,9 @@
 [System.Serializable()]
 public partial class visible_ani : UnityEngine.MonoBehaviour
 {
+    public float duration;
+    private float lastTime;
+
     public visible_ani()
     {
         this.duration = 1f;
