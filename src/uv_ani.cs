@@ -13,7 +13,7 @@ public partial class uv_ani : UnityEngine.MonoBehaviour
         // The offset grows with elapsed time, so the texture keeps moving; 0.5 shifts it half a
         // tile per second.
         float offset = UnityEngine.Time.time * this.scrollSpeed;
-        this.GetComponent<UnityEngine.Renderer>().material.mainTextureOffset = new UnityEngine.Vector2(offset, (float)0);
+        this.GetComponent<UnityEngine.Renderer>().material.mainTextureOffset = new UnityEngine.Vector2(offset, 0);
     }
 
     public virtual void Main()
